@@ -25,7 +25,7 @@ public class Example {
 
 	public string Frame(string line) {
 		string[] w = line.Split(' ');
-		Input.touches = w[0] == "touch" ? new[] { new Touch(new(float.Parse(w[1]), float.Parse(w[2]), 0), w.Length > 3 ? Enum.Parse<TouchPhase>(w[3], true) : 0) } : new Touch[0];
+		Input.touches = w[0] == "touch" ? new[] { new Touch(new(float.Parse(w[1]), float.Parse(w[2]), 0), w.Length > 3 ? Enum.Parse<TouchPhase>(w[3], true) : TouchPhase.Began) } : new Touch[0];
 		Input.key = w[0] == "key" ? Enum.Parse<KeyCode>(w[1], true) : null;
 		GUI.clicked = w[0] == "click" ? line.Substring(6) : null;
 		if (w[0] == "pause")
