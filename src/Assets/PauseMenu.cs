@@ -41,11 +41,10 @@ public class PauseMenu : MonoBehaviour {
 		altezza = Screen.height/8;
 	}
 	public void Update() {
-		bool pausa = true;
 		foreach (Touch t in Input.touches) {			
 		if(t.phase == TouchPhase.Began && PauseButton.HitTest(t.position) && !Press) {
 			Press = true;
-			if(pauseEnabled==pausa) {
+			if(pauseEnabled) {
 				Resume();
 			}
 			else
@@ -63,7 +62,6 @@ public class PauseMenu : MonoBehaviour {
 	}
 	
 	public void OnGUI () {
-		bool pausa = true;
 		
 		if(Input.GetKey (KeyCode.Escape)){
 			Msg2 = true;}
@@ -77,7 +75,7 @@ public class PauseMenu : MonoBehaviour {
 		GUI.skin.button.font = pauseMenuFont;
 		GUI.skin.button.fontSize = Screen.height/30;
 	
-		if(pauseEnabled==pausa) {
+		if(pauseEnabled) {
 			if (GUI.Button(new Rect (destra, sopra,larghezza ,altezza),"RESUME")){
 				Resume();
 				}
@@ -92,7 +90,7 @@ public class PauseMenu : MonoBehaviour {
 				}
 			}
 		
-		if(MenuCol==pausa) {
+		if(MenuCol) {
 			if (GUI.Button(new Rect (destra, sopra-sopra ,larghezza ,altezza),"RED")){	
 				Resume();
 				MenuCol = false;
