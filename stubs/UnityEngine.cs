@@ -54,10 +54,6 @@ namespace UnityEngine {
 		public static int Range(int min, int max) { return random.Next(min, max); }
 	}
 
-	public static class Mathf {
-		public static float Round(float f) { return MathF.Round(f); }
-	}
-
 	public class Mesh {}
 	public class Font {}
 	public class Material { public Color color; }

@@ -15,10 +15,10 @@ public class Core : MonoBehaviour {
 			if(!MenuScript.pauseEnabled && !MenuScript.MenuCol && !MenuScript.Msg2) {
 		transform.eulerAngles = Vector3.zero;
 		int casuale = Random.Range(0,4) ;
-		 casuale= (int)(Mathf.Round(casuale)*90);
+		 casuale= casuale*90;
 		transform.Rotate(Vector3.up * casuale);
 		casuale = Random.Range(0,4);
-		casuale= (int)(Mathf.Round(casuale)*90);
+		casuale= casuale*90;
 		transform.Rotate(Vector3.forward * casuale);} } 
 	}
 }
