@@ -69,7 +69,7 @@ public class PauseMenu : MonoBehaviour {
 		if(Msg2) {
 			Debug.Log(KeyCode.Escape);
 		Rect WindowDefaults = new Rect(destra ,sopra*2 ,larghezza  ,altezza );
-		WindowDefaults = GUILayout.Window(0, WindowDefaults , DoMyWindow2, "QUIT THE GAME?");
+		WindowDefaults = GUILayout.Window(0, WindowDefaults , DoQuitWindow, "QUIT THE GAME?");
 		}
 		
 		GUI.skin.button.font = pauseMenuFont;
@@ -135,7 +135,7 @@ void OnApplicationPause(bool pauseStatus)
 	pauseEnabled = pauseStatus;
 }
 
-void DoMyWindow2(int windowID) {
+void DoQuitWindow(int windowID) {
     if (GUILayout.Button("QUIT"))
 		Application.Quit();
 	if (GUILayout.Button("CANCEL"))
