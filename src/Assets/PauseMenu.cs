@@ -68,8 +68,7 @@ public class PauseMenu : MonoBehaviour {
 		
 		if(Msg2) {
 			Debug.Log(KeyCode.Escape);
-		Rect WindowDefaults = new Rect(destra ,sopra*2 ,larghezza  ,altezza );
-		WindowDefaults = GUILayout.Window(0, WindowDefaults , DoQuitWindow, "QUIT THE GAME?");
+		GUILayout.Window(0, new Rect(destra ,sopra*2 ,larghezza  ,altezza ), DoQuitWindow, "QUIT THE GAME?");
 		}
 		
 		GUI.skin.button.font = pauseMenuFont;
