@@ -94,10 +94,9 @@ namespace UnityEngine {
 
 	public static class GUILayout {
 		public static bool Button(string label) { return GUI.Button(new Rect(), label); }
-		public static Rect Window(int id, Rect rect, Action<int> function, string title) {
+		public static void Window(int id, Rect rect, Action<int> function, string title) {
 			Console.WriteLine(title);
 			function(id);
-			return rect;
 		}
 	}
 }
